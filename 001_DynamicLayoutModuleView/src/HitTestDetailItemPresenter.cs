@@ -1,8 +1,8 @@
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Composite.Regions;
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity;
+using CommonServiceLocator;
+using Unity;
 using System;
 using System.Windows;
 using System.Windows.Media;
@@ -51,7 +51,7 @@ namespace DynamicLayoutModuleView
         public void PopulateViewRegion(int count)
         {
             // Each view model made for the region gets a fresh random rectangle as its content.
-            this.itemfactory.AddViewsToNamedRegion("MainRegion", count, (HitTestViewModel item) =>
+            this.itemfactory.AddViewsToNamedRegion("MainRegion", count, (int index, HitTestViewModel item) =>
                 {
                     this.SetInnerContent(item);  
                 });

@@ -1,6 +1,6 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Practices.Composite.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Data;

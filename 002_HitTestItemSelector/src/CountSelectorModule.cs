@@ -1,9 +1,10 @@
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using evvovex.composite.core;
 
 namespace HitTestItemSelector
 {
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using Microsoft.Practices.Composite.Regions;
     using evvovex.composite.core;
 

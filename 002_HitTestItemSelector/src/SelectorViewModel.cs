@@ -5,7 +5,7 @@ namespace HitTestItemSelector
     using System.Windows;
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Regions;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using evvovex.composite.core;
 
     public class SelectorViewModel : ViewModelBase<ItemCountSelector>

@@ -5,7 +5,7 @@ namespace evvovex.composite.core
     using System.Linq;
     using System.Windows;
     using Microsoft.Practices.Composite.Regions;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     public abstract class EnumerablePrismViewProvider<T> : IEnumerablePrismViewProvider<T>
         where T : IViewModel

@@ -1,0 +1,8 @@
+namespace HitTEST.DomainSpecific.Sdk
+{
+    using evvovex.composite.core;
+
+    public interface IHitTestCompositeViewModel<TView> : ICompositeViewModel<TView>
+    {
+    }
+}

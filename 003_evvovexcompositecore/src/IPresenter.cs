@@ -1,0 +1,6 @@
+namespace evvovex.composite.core
+{
+    public interface IPresenter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace evvovex.composite.core
+{
+    /// <summary>
+    /// Marks the views that view models present.
+    /// </summary>
+    public interface IView
+    {
+    }
+}

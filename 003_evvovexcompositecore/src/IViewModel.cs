@@ -1,0 +1,7 @@
+namespace evvovex.composite.core
+{
+    public interface IViewModel
+    {
+        object View { get; }
+    }
+}
