@@ -1,0 +1,12 @@
+namespace HitTestShell
+{
+    using System.Windows;
+
+    public partial class Shell : Window
+    {
+        public Shell()
+        {
+            InitializeComponent();
+        }
+    }
+}
