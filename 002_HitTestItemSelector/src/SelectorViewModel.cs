@@ -17,6 +17,8 @@ namespace HitTestItemSelector
             var region = rm.Regions["MainRegion"];
             // Runs only when views change; until then txtCount shows the slider value set below.
             region.Views.CollectionChanged += (sender, args) => view.txtCount.Text = ((IViewsCollection) sender).Count().ToString();
+            // Each slider move asks for that many item views in "MainRegion".
+            View.slider.ValueChanged += (sender, args) => EventAggregator.GetEvent<ValueIntegerChangedEvent>().Publish((int) args.NewValue);
             View.Loaded +=ViewOnLoaded;
             View.DataContext = this;
             View.txtCount.Text = View.slider.Value.ToString();
