@@ -30,7 +30,7 @@ namespace DynamicLayoutModuleView
             base(sl, v, ea, rm) 
         {
             // The binding has no explicit source, so it resolves against the view's DataContext,
-            // presumably this view model set by the base class.
+            // which ViewModelBase sets to this view model.
             var bnd = new Binding("InnerContent");
             v.SetBinding(CompositeRegionContentControl.InnerContentProperty, bnd);
         }
