@@ -1,6 +1,5 @@
 namespace HitTestShell
 {
-    using System.Windows;
     using DynamicLayoutModuleView;
     using HitTestItemSelector;
     using Microsoft.Practices.Composite.Modularity;
@@ -8,11 +7,10 @@ namespace HitTestShell
 
     public class Bootstrapper : UnityBootstrapper
     {
-        protected override DependencyObject CreateShell()
+        protected override void CreateShell()
         {
             var shell = new Shell();
             shell.Show();
-            return shell;
         }
 
         protected override ModuleCatalog GetModuleCatalog()

@@ -4,7 +4,6 @@ namespace Microsoft.Practices.Composite.UnityExtensions
 {
     using System;
     using System.Collections.Generic;
-    using System.Windows;
     using CommonServiceLocator;
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Modularity;
@@ -15,7 +14,7 @@ namespace Microsoft.Practices.Composite.UnityExtensions
 
     public abstract class UnityBootstrapper
     {
-        protected abstract DependencyObject CreateShell();
+        protected abstract void CreateShell();
 
         protected abstract ModuleCatalog GetModuleCatalog();
 
