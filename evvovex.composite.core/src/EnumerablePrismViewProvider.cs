@@ -43,33 +43,30 @@ namespace evvovex.composite.core
 
         #endregion
 
-        public void AddViewsToNamedRegion(string regionName, int numViews, params Action<int, T>[] videPrepDelegates)
+        public void AddViewsToNamedRegion(string regionName, int numViews, params Action<int, T>[] viewPrepDelegates)
         {
             var region = _rm.Regions[regionName];
             // Clearing first means a repeated call replaces the region's views rather than adding
             // to them.
             region.RemoveAll();
-            AddNew(region, numViews, videPrepDelegates);
+            AddNew(region, numViews, viewPrepDelegates);
         }
 
-        private void AddNew(IRegion region, int numViews, IEnumerable<Action<int, T>> videPrepDelegates)
+        private void AddNew(IRegion region, int numViews, IEnumerable<Action<int, T>> viewPrepDelegates)
         {
             // Indices run 1 to numViews, so 3 gives 1, 2, 3. Zero adds nothing and a negative
             // count throws.
-            foreach (var item1 in Enumerable.Range(1, numViews))
+            foreach (var index in Enumerable.Range(1, numViews))
             {
-                // Each factory needs its own copy of the index, because a captured loop variable
-                // can be shared by all of them.
-                var item = item1;
                 _rm.RegisterViewWithRegion(region.Name,
                                            () =>
                                                {
                                                    // Each view gets a fresh view model, and the setup
                                                    // steps run on it in the order given.
                                                    var viewmodel = _sl.GetInstance<T>();
-                                                   foreach (var x in videPrepDelegates)
+                                                   foreach (var viewPrep in viewPrepDelegates)
                                                    {
-                                                       x(item, viewmodel);
+                                                       viewPrep(index, viewmodel);
                                                    }
                                                    return viewmodel.View;
                                                });
