@@ -60,8 +60,7 @@ namespace DynamicLayoutModuleView
         private void SetInnerContent(HitTestViewModel item)
         {
             // The rectangle has no size set, so its layout comes from the hosting control.
-            var re = new Rectangle() { Fill = new SolidColorBrush(GetRandomColor()) };
-            item.InnerContent = re;  
+            item.InnerContent = new Rectangle() { Fill = new SolidColorBrush(GetRandomColor()) };
         }
     }//end class
 }

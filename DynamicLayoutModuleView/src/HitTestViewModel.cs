@@ -31,8 +31,7 @@ namespace DynamicLayoutModuleView
         {
             // The binding has no explicit source, so it resolves against the view's DataContext,
             // which ViewModelBase sets to this view model.
-            var bnd = new Binding("InnerContent");
-            v.SetBinding(CompositeRegionContentControl.InnerContentProperty, bnd);
+            v.SetBinding(CompositeRegionContentControl.InnerContentProperty, new Binding("InnerContent"));
         }
 
         public DependencyObject InnerContent
