@@ -15,7 +15,7 @@ namespace DynamicLayoutModuleView
     /// </summary>
     public class DynamicLayoutModule : PrismModuleBase<CompositeRegionContentControl>
     {
-        //you should call "base" and then put your initilization code where
+        //you should call "base" and then put your initialization code here
         public DynamicLayoutModule(IServiceLocator sp, IRegionManager rm, IUnityContainer uc)
             : base(sp, rm, uc)
         {

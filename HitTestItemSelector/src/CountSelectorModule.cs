@@ -1,6 +1,5 @@
 using Unity;
 using Unity.Lifetime;
-using evvovex.composite.core;
 
 namespace HitTestItemSelector
 {
